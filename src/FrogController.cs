@@ -16,19 +16,19 @@ public class FrogController : MonoBehaviour
         // Each key press moves one world unit; separate ifs let several arrows move in one frame.
         if(Input.GetKeyDown(KeyCode.RightArrow))
         {
-            mybody.MovePosition(mybody.position + Vector2.right);
+            mybody.position += Vector2.right;
         }
         if (Input.GetKeyDown(KeyCode.LeftArrow))
         {
-            mybody.MovePosition(mybody.position + Vector2.left);
+            mybody.position += Vector2.left;
         }
         if (Input.GetKeyDown(KeyCode.UpArrow))
         {
-            mybody.MovePosition(mybody.position + Vector2.up);
+            mybody.position += Vector2.up;
         }
         if (Input.GetKeyDown(KeyCode.DownArrow))
         {
-            mybody.MovePosition(mybody.position + Vector2.down);
+            mybody.position += Vector2.down;
         }
 
     }

@@ -90,7 +90,7 @@ public class Collider2D : Component { }
 
 public class Rigidbody2D : Component
 {
-    public Vector2 position => new(transform.position.x, transform.position.y);
+    public Vector2 position { get => new(transform.position.x, transform.position.y); set => MovePosition(value); }
 
     // Colliders are squares of 0.9.
     public void MovePosition(Vector2 p)
